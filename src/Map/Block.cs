@@ -28,9 +28,9 @@ namespace XEdit_Mapper.Map {
             set;
         }
         /// <summary>
-        /// Display name for the editor. Names are not unique: 142 and 143 both read "Books 4", and
-        /// 348 and 363 both read "Slime ╩". Look a tile up by Number, never by this text. Unknown
-        /// numbers get the literal text "NULL", not a null reference.
+        /// Display name for the editor. Names are not unique: 348 and 363 both read "Slime ╩". Look
+        /// a tile up by Number, never by this text. Unknown numbers get the literal text "NULL",
+        /// not a null reference.
         /// </summary>
         public string Blockname {
             get;
@@ -818,9 +818,7 @@ namespace XEdit_Mapper.Map {
                 case 143:
                     this.Number = 143;
                     this.Mirror = 143;
-                    // This name repeats the one on 142, so the name alone cannot tell the two
-                    // tiles apart.
-                    this.Blockname = "Books 4";
+                    this.Blockname = "Books 5";
                     this.Visual = "█";
                     break;
                 case 144:

@@ -11,7 +11,7 @@ namespace XEdit_Mapper.Map
         /// <summary>
         /// Level.mirror reads this flag. A cell flagged true keeps its decoration in its own
         /// column, while an unflagged decoration is shifted one column after the swap. Ids 60-65,
-        /// 70-86, 90-99 and 203 are flagged, and so is every unknown id.
+        /// 70-86, 90-99 and 203 are flagged; the empty decoration and unknown ids are not.
         /// </summary>
         public bool isgrass { get; set; }
         
@@ -74,8 +74,8 @@ namespace XEdit_Mapper.Map
                     Number = 11;
                     Blockname = "Explo 12";
                     break;
-                // Ids 12-15 share one family name. Blockname is only a label, so code should
-                // compare Number, not the name.
+                // Ids 12-15 are numbered 1-4 in one family. Blockname is only a label, so code
+                // should compare Number, not the name.
                 case 12:
                     Number = 12;
                     Blockname = "Vehicle Explo 1";
@@ -86,7 +86,7 @@ namespace XEdit_Mapper.Map
                     break;
                 case 14:
                     Number = 14;
-                    Blockname = "Vehicle Explo 2";
+                    Blockname = "Vehicle Explo 3";
                     break;
                 case 15:
                     Number = 15;
@@ -472,11 +472,10 @@ namespace XEdit_Mapper.Map
                     break;
                 // This is the empty decoration. Level creates it with new Dekor(65535) to clear a
                 // cell. Any unknown id collapses to Number 65535, so the original id is lost. It
-                // is flagged as grass, so Level.mirror leaves empty cells in their own column.
+                // is not flagged, so Level.mirror can move a decoration into an empty cell.
                 default:
                     Number = 65535;
                     Blockname = "NULL";
-                    this.isgrass = true;
                     break;
             }
         }

@@ -19,10 +19,9 @@ namespace XEdit_Mapper.Map
         {
             Music = 1;
             Background = 0;
-            // DimensionY starts at 150, which matches no setDimension type, so getDimension
-            // reports 4 until setDimension is called.
+            // A new level is type 1, 100 x 100, as setDimension's default gives.
             DimensionX = 100;
-            DimensionY = 150;
+            DimensionY = 100;
             // The first index is the column that mirror swaps, i against 99-i.
             this.Levelinhalt = new Zelle[100, 100];
             this.Levelobjekte = new LevelObjekt[200];
@@ -77,7 +76,7 @@ namespace XEdit_Mapper.Map
         }
 
         /// <summary>
-        /// Any pair not matched below, such as 100/150, reports 4. A call to
+        /// Any pair not matched below, such as 100/50, reports 4. A call to
         /// setDimension(getDimension()) can therefore change the stored values.
         /// </summary>
         public int getDimension()
@@ -128,8 +127,8 @@ namespace XEdit_Mapper.Map
             }
             // After the swap, each unflagged decoration moves from column i+1 to column i, and its
             // old cell is cleared. A flagged decoration stays put, and the unflagged neighbour
-            // next to it is cleared. The pass runs in ascending order, so a cell cleared in one
-            // step is seen as flagged in the next.
+            // next to it is cleared. A cleared cell is unflagged, so the next step can move a
+            // decoration into it.
             for (int i = 0; i < 99; i++)
             {
                 for (int j = 0; j < 100; j++)

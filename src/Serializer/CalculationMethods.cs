@@ -46,11 +46,11 @@ namespace XEdit_Mapper.Serializer
         /// <summary>
         /// Snaps the remainder of pPosition within a pOffset-sized cell to the nearest multiple of
         /// pTolerance, with ties going up. Example: 100, 64, 8 -&gt; remainder 36 -&gt; 40 -&gt;
-        /// 104. If either argument is 0, it returns pPosition + pOffset without snapping.
+        /// 104. If either argument is 0, it returns pPosition unchanged.
         /// </summary>
         public static int calculateRealPosition(int pPosition, int pOffset, int pTolerance)
         {
-            int result = pPosition + pOffset;
+            int result = pPosition;
             if ((pTolerance != 0) && (pOffset !=0))
             {
                 int isFrom = pPosition % pOffset;

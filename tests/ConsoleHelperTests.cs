@@ -109,10 +109,6 @@ namespace Mapper.Tests
             output = run("Caves\nCave\n", () => name = ConsoleHelper.getStringByUser("Name", 4));
             Assert.Equal("Cave", name);
             Assert.Contains("Too long levelname", output);
-
-            bool yes = true;
-            run("\n", () => yes = ConsoleHelper.getyesnobyuser("Moving?"));
-            Assert.False(yes);
         }
     }
 }

@@ -164,7 +164,7 @@ namespace XEdit_Mapper.Bitmapper
                     }
 
                     // A missing decor file is caught below and leaves the blue fill showing.
-                    DecoPicture = null;
+                    DecoPicture.Dispose();
                 }
                 catch (Exception)
                 {
@@ -199,6 +199,7 @@ namespace XEdit_Mapper.Bitmapper
                                                   new Rectangle
                                                   (new Point(j * 64, i * 64), 
                                                     (new Size(128, 128))));
+                            lExpoloElement.Dispose();
 
                             // Each 128-pixel frame is drawn from the cell's top-left corner, so it
                             // also covers the cells to the right and below; tiles drawn later go
@@ -233,6 +234,7 @@ namespace XEdit_Mapper.Bitmapper
 
                             //dann das eine eben gezeichnet Bitmap,in die Hauptbitmap (g) an die gegebene stelle zeichnen
                             theGraphics.DrawImage(lTileElement, new Rectangle(new Point(j * 64, i * 64), (new Size(64, 64))));
+                            lTileElement.Dispose();
 
                             Console.WriteLine("Drawn tile on {0}, {1}", j, i);
                         }
@@ -274,6 +276,7 @@ namespace XEdit_Mapper.Bitmapper
                                 // Adding 31 moves the line's ends to the middle of each 64-pixel
                                 // sprite.
                                 theGraphics.DrawLine(lPen, new Point(x1+31, y1+31),new Point(x2+31,y2+31));
+                                lPen.Dispose();
 
                                 //Startbild
                                 PixelFormat lObjFormat = lTilePicture.PixelFormat;
@@ -281,11 +284,13 @@ namespace XEdit_Mapper.Bitmapper
                                 // target; the sheet must have at least 32 frames.
                                 Bitmap lObjPhase = lTilePicture.Clone(lTileList[30], lObjFormat);
                                 theGraphics.DrawImage(lObjPhase, new Rectangle(new Point(x1, y1), (new Size(64, 64))));
+                                lObjPhase.Dispose();
 
                                 //Zielbild
                                 lObjFormat = lTilePicture.PixelFormat;
                                 lObjPhase = lTilePicture.Clone(lTileList[31], lObjFormat);
                                 theGraphics.DrawImage(lObjPhase, new Rectangle(new Point(x2, y2), (new Size(64, 64))));
+                                lObjPhase.Dispose();
                             }
 
 
@@ -336,6 +341,7 @@ namespace XEdit_Mapper.Bitmapper
                                     Bitmap lTileElementForeg = lTilePicture.Clone(lTileList[lAktNummer], lFormat);
                                     theGraphics.DrawImage(lTileElementForeg,
                                     new Rectangle(new Point(X, Y), (new Size(64, 64))));
+                                    lTileElementForeg.Dispose();
                                 }
                             }
                             catch (Exception)
@@ -363,6 +369,7 @@ namespace XEdit_Mapper.Bitmapper
                                 // the detail frame count are drawn.
                                 Bitmap lObjElement = lObjPicture.Clone(lObjList[lAktNummer], lFormat);
                                 theGraphics.DrawImage(lObjElement, new Rectangle(new Point(X, Y), (new Size(64, 64))));
+                                lObjElement.Dispose();
 
                             }
 
@@ -399,6 +406,7 @@ namespace XEdit_Mapper.Bitmapper
                     PixelFormat lObjFormat = lBlupiStartPicture.PixelFormat;
                     Bitmap lObjPhase = lBlupiStartPicture.Clone(lBlupiStartList[lAktBild], lObjFormat);
                     theGraphics.DrawImage(lObjPhase, new Rectangle(new Point(X, Y), (new Size(64, 64))));
+                    lObjPhase.Dispose();
                 }
             }
 
@@ -406,6 +414,14 @@ namespace XEdit_Mapper.Bitmapper
 
             //Speichert das Bitmap an das angegebene Ziel
             theBitmap.Save(pSavePath, ImageFormat.Png);
+
+            //Bilder und Zeichenfläche freigeben
+            lExploPicture.Dispose();
+            lTilePicture.Dispose();
+            lObjPicture.Dispose();
+            lBlupiStartPicture.Dispose();
+            theGraphics.Dispose();
+            theBitmap.Dispose();
 
             Console.WriteLine("Drawing compledet...");
         }

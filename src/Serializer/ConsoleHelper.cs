@@ -308,6 +308,7 @@ namespace XEdit_Mapper.Serializer
 
         /// <summary>
         /// Accepts input up to pLength characters inclusive. The error text refers to a level name.
+        /// At end of input it returns null instead of repeating.
         /// </summary>
         public static String getStringByUser(String pMessage, int pLength)
         {
@@ -319,7 +320,7 @@ namespace XEdit_Mapper.Serializer
                 {
                     Console.Write(pMessage + " -> ");
                     result = Console.ReadLine();
-                    if (result.Length <= pLength)
+                    if (result == null || result.Length <= pLength)
                     {
                         isAllowed = true;
                     }

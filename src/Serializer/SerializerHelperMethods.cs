@@ -21,7 +21,7 @@ namespace XEdit_Mapper.Serializer
 
             if (pBytes.Length == 4)
             {
-                lReturnWert = Convert.ToUInt32(pBytes[0] + pBytes[1] * 256 + pBytes[2] * 256 * 256 + pBytes[3] * 256 * 256 * 256);
+                lReturnWert = Convert.ToUInt32(pBytes[0] + pBytes[1] * 256 + pBytes[2] * 256 * 256 + (uint)pBytes[3] * 256 * 256 * 256);
                 return lReturnWert;
             }
 

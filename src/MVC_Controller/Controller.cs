@@ -70,11 +70,11 @@ namespace XEdit_Mapper.MVC_Controller
             // Each flag maps to one check box in order: game variant, background, decorations,
             // tiles, objects, additional objects. drawMap receives them in that order.
             bool drawSpeedyEggbert1 = false;
-            bool drawSpeedyEggbert2 = false;
-            bool drawSpeedyEggbert3 = false;
-            bool drawSpeedyEggbert4 = false;
-            bool drawSpeedyEggbert5 = false;
-            bool drawSpeedyEggbert6 = false;
+            bool drawBackground = false;
+            bool drawDecorations = false;
+            bool drawTiles = false;
+            bool drawObjects = false;
+            bool drawAdditionalObjects = false;
 
             if (this.theMainView.CheckBox_SpeedyEggbert1 != null)
             {
@@ -90,7 +90,7 @@ namespace XEdit_Mapper.MVC_Controller
             {
                 if (this.theMainView.CheckBox_Background.IsChecked.Value) 
                 {
-                    drawSpeedyEggbert2 = true;
+                    drawBackground = true;
                 }
             }
 
@@ -98,7 +98,7 @@ namespace XEdit_Mapper.MVC_Controller
             {
                 if (this.theMainView.CheckBox_Decorations.IsChecked.Value)
                 {
-                    drawSpeedyEggbert3 = true;
+                    drawDecorations = true;
                 }
             }
 
@@ -106,7 +106,7 @@ namespace XEdit_Mapper.MVC_Controller
             {
                 if (this.theMainView.CheckBox_Tiles.IsChecked.Value)
                 {
-                    drawSpeedyEggbert4 = true;
+                    drawTiles = true;
                 }
             }
 
@@ -114,7 +114,7 @@ namespace XEdit_Mapper.MVC_Controller
             {
                 if (this.theMainView.CheckBox_Objects.IsChecked.Value)
                 {
-                    drawSpeedyEggbert5 = true;
+                    drawObjects = true;
                 }
             }
 
@@ -122,14 +122,14 @@ namespace XEdit_Mapper.MVC_Controller
             {
                 if (this.theMainView.CheckBox_AdditionalObjects.IsChecked.Value)
                 {
-                    drawSpeedyEggbert6 = true;
+                    drawAdditionalObjects = true;
                 }
             }
 
             // An empty FileName means the save dialog was cancelled, so nothing is drawn.
             if (saveFileDialog.FileName != null && saveFileDialog.FileName != "")
             {
-                this.theLevelMapper.drawMap(this.theModel.theLevel, saveFileDialog.FileName, drawSpeedyEggbert1, drawSpeedyEggbert2, drawSpeedyEggbert3, drawSpeedyEggbert4, drawSpeedyEggbert5, drawSpeedyEggbert6);
+                this.theLevelMapper.drawMap(this.theModel.theLevel, saveFileDialog.FileName, drawSpeedyEggbert1, drawBackground, drawDecorations, drawTiles, drawObjects, drawAdditionalObjects);
                 MessageBox.Show("Finished - File " + saveFileDialog.FileName + " saved");
             } else
             {

@@ -192,14 +192,14 @@ namespace XEdit_Mapper.Bitmapper
 
                             // Only numbers below the frame count are drawn, so out-of-range cells
                             // are skipped instead of throwing.
-                            Bitmap lExpoloElement = lExploPicture.Clone(lExploList[lAktNummer], lFormat);
+                            Bitmap lExploElement = lExploPicture.Clone(lExploList[lAktNummer], lFormat);
 
                             //das gerade generierte Bitmap, in die Hauptbitmap (g) an die gegebene stelle, nach dem da vorne rum schon bilder drin sind, zeichnen
-                            theGraphics.DrawImage(lExpoloElement,       
+                            theGraphics.DrawImage(lExploElement,       
                                                   new Rectangle
                                                   (new Point(j * 64, i * 64), 
                                                     (new Size(128, 128))));
-                            lExpoloElement.Dispose();
+                            lExploElement.Dispose();
 
                             // Each 128-pixel frame is drawn from the cell's top-left corner, so it
                             // also covers the cells to the right and below; tiles drawn later go

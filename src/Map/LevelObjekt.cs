@@ -361,10 +361,10 @@ namespace XEdit_Mapper.Map
 		/// Static lookup used by the list and edit texts, so a name is available without an
 		/// instance.
 		/// </summary>
-		public static string getObjectName(UInt32 pObjectName)
+		public static string getObjectName(UInt32 pObjectType)
         {
             string name = "";
-            switch (pObjectName)
+            switch (pObjectType)
             {
                 case 1: name = "Lift"; break;
                 case 2: name = "Bomb on ground"; break;

@@ -33,11 +33,11 @@ namespace XEdit_Mapper.Serializer
         public static string reverse(string pInput)
         {
             Console.WriteLine("Name: "+pInput+"ENDE");
-            char[] test = pInput.ToCharArray();
+            char[] characters = pInput.ToCharArray();
             string result = "";
-            for (int idx = test.Length - 1; idx >= 0; idx--)
+            for (int idx = characters.Length - 1; idx >= 0; idx--)
             {
-                result += Convert.ToString(test[idx]);
+                result += Convert.ToString(characters[idx]);
             }
             Console.WriteLine("Name: "+result);
             return result;

@@ -14,7 +14,7 @@ namespace XEdit_Mapper.Serializer
         /// over columns (first index). Any exception, such as a smaller map array, ends the output
         /// with only its message.
         /// </summary>
-        public static void showmap(Level testLevel)
+        public static void showmap(Level pLevel)
         {
             try
             {
@@ -23,7 +23,7 @@ namespace XEdit_Mapper.Serializer
                 {
                     for (int a = 0; a < 100; a++)
                     {
-                        Console.Write(testLevel.Levelinhalt[a, c].ToString());
+                        Console.Write(pLevel.Levelinhalt[a, c].ToString());
                     }
                     Console.WriteLine();
                 }
@@ -34,7 +34,7 @@ namespace XEdit_Mapper.Serializer
             }
         }
 
-        public static void showmapXY(Level testLevel, int pX, int pY)
+        public static void showmapXY(Level pLevel, int pX, int pY)
         {
             try
             {
@@ -49,12 +49,12 @@ namespace XEdit_Mapper.Serializer
                         {
                             Console.BackgroundColor = ConsoleColor.Yellow;
                             Console.ForegroundColor = ConsoleColor.Cyan;
-                            Console.Write(testLevel.Levelinhalt[a, c].ToString());
+                            Console.Write(pLevel.Levelinhalt[a, c].ToString());
                             Console.BackgroundColor = ConsoleColor.Black;
                             Console.ForegroundColor = ConsoleColor.Gray;
                         } else
                         {
-                            Console.Write(testLevel.Levelinhalt[a, c].ToString());
+                            Console.Write(pLevel.Levelinhalt[a, c].ToString());
                         }
                         
                     }
@@ -68,11 +68,11 @@ namespace XEdit_Mapper.Serializer
         }
 
 
-        public static void showinfo(Level testLevel)
+        public static void showinfo(Level pLevel)
         {
             try
             {
-                Console.WriteLine(testLevel.ToString());
+                Console.WriteLine(pLevel.ToString());
             }
             catch (Exception x)
             {
@@ -110,12 +110,12 @@ namespace XEdit_Mapper.Serializer
         /// <summary>
         /// The printed numbers are indexes into Levelobjekte in list order.
         /// </summary>
-        public static void showobjects(Level testLevel)
+        public static void showobjects(Level pLevel)
         {
             try
             {
                 int c = 0;
-                foreach (LevelObjekt z in testLevel.Levelobjekte)
+                foreach (LevelObjekt z in pLevel.Levelobjekte)
                 {
                     Console.WriteLine("Nr:"+c+" - "+ z.ToString());
                     c++;

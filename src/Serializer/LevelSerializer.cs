@@ -365,91 +365,91 @@ namespace XEdit_Mapper.Serializer
             }
             //Levelobjekte
 
-            int zeile1 = 40868;
+            int objektStart = 40868;
 
             // All 200 object slots are written, so every entry of Levelobjekte must be set.
             for (int i = 0; i < 200; i++)
             {
                 LevelObjekt lLevelObjekt = pLevel.Levelobjekte[i];
                 TempArray = SerializerHelperMethods.lowEndianToByte(lLevelObjekt.ObjectType, 2);
-                lLevelData[zeile1 + i * 48] = TempArray[0];
-                lLevelData[zeile1 + i * 48 + 1] = TempArray[1];
+                lLevelData[objektStart + i * 48] = TempArray[0];
+                lLevelData[objektStart + i * 48 + 1] = TempArray[1];
                 //Bewegungszeit1
                 TempArray = SerializerHelperMethods.lowEndianToByte(lLevelObjekt.MoveTime1, 2);
-                lLevelData[zeile1 + i * 48 + 2] = TempArray[0];
-                lLevelData[zeile1 + i * 48 + 3] = TempArray[1];
+                lLevelData[objektStart + i * 48 + 2] = TempArray[0];
+                lLevelData[objektStart + i * 48 + 3] = TempArray[1];
                 //Bewegungszeit2
                 TempArray = SerializerHelperMethods.lowEndianToByte(lLevelObjekt.MoveTime2, 2);
-                lLevelData[zeile1 + i * 48 + 4] = TempArray[0];
-                lLevelData[zeile1 + i * 48 + 5] = TempArray[1];
+                lLevelData[objektStart + i * 48 + 4] = TempArray[0];
+                lLevelData[objektStart + i * 48 + 5] = TempArray[1];
                 //Wartezeit1
                 TempArray = SerializerHelperMethods.lowEndianToByte(lLevelObjekt.WaitTime1, 2);
-                lLevelData[zeile1 + i * 48 + 6] = TempArray[0];
-                lLevelData[zeile1 + i * 48 + 7] = TempArray[1];
+                lLevelData[objektStart + i * 48 + 6] = TempArray[0];
+                lLevelData[objektStart + i * 48 + 7] = TempArray[1];
                 //Wartezeit2
                 TempArray = SerializerHelperMethods.lowEndianToByte(lLevelObjekt.WaitTime2, 2);
-                lLevelData[zeile1 + i * 48 + 8] = TempArray[0];
-                lLevelData[zeile1 + i * 48 + 9] = TempArray[1];
+                lLevelData[objektStart + i * 48 + 8] = TempArray[0];
+                lLevelData[objektStart + i * 48 + 9] = TempArray[1];
                 //Zwangsaneinanderkleberei
                 TempArray = SerializerHelperMethods.lowEndianToByte(lLevelObjekt.Unknown1, 2);
-                lLevelData[zeile1 + i * 48 + 10] = TempArray[0];
-                lLevelData[zeile1 + i * 48 + 11] = TempArray[1];
+                lLevelData[objektStart + i * 48 + 10] = TempArray[0];
+                lLevelData[objektStart + i * 48 + 11] = TempArray[1];
                 //Lebensdauer
                 TempArray = SerializerHelperMethods.lowEndianToByte(lLevelObjekt.Lifetime, 2);
-                lLevelData[zeile1 + i * 48 + 40] = TempArray[0];
-                lLevelData[zeile1 + i * 48 + 41] = TempArray[1];
+                lLevelData[objektStart + i * 48 + 40] = TempArray[0];
+                lLevelData[objektStart + i * 48 + 41] = TempArray[1];
                 //SpriteType
                 TempArray = SerializerHelperMethods.lowEndianToByte(lLevelObjekt.Spritetype, 2);
-                lLevelData[zeile1 + i * 48 + 42] = TempArray[0];
-                lLevelData[zeile1 + i * 48 + 43] = TempArray[1];
+                lLevelData[objektStart + i * 48 + 42] = TempArray[0];
+                lLevelData[objektStart + i * 48 + 43] = TempArray[1];
                 //Start-X
                 TempArray = SerializerHelperMethods.lowEndianToByteS(lLevelObjekt.StartX, 4);
-                lLevelData[zeile1 + i * 48 + 12] = TempArray[0];
-                lLevelData[zeile1 + i * 48 + 13] = TempArray[1];
-                lLevelData[zeile1 + i * 48 + 14] = TempArray[2];
-                lLevelData[zeile1 + i * 48 + 15] = TempArray[3];
+                lLevelData[objektStart + i * 48 + 12] = TempArray[0];
+                lLevelData[objektStart + i * 48 + 13] = TempArray[1];
+                lLevelData[objektStart + i * 48 + 14] = TempArray[2];
+                lLevelData[objektStart + i * 48 + 15] = TempArray[3];
                 //Start-Y
                 TempArray = SerializerHelperMethods.lowEndianToByteS(lLevelObjekt.StartY, 4);
-                lLevelData[zeile1 + i * 48 + 16] = TempArray[0];
-                lLevelData[zeile1 + i * 48 + 17] = TempArray[1];
-                lLevelData[zeile1 + i * 48 + 18] = TempArray[2];
-                lLevelData[zeile1 + i * 48 + 19] = TempArray[3];
+                lLevelData[objektStart + i * 48 + 16] = TempArray[0];
+                lLevelData[objektStart + i * 48 + 17] = TempArray[1];
+                lLevelData[objektStart + i * 48 + 18] = TempArray[2];
+                lLevelData[objektStart + i * 48 + 19] = TempArray[3];
                 //Ziel-X
                 TempArray = SerializerHelperMethods.lowEndianToByteS(lLevelObjekt.TargetX, 4);
-                lLevelData[zeile1 + i * 48 + 20] = TempArray[0];
-                lLevelData[zeile1 + i * 48 + 21] = TempArray[1];
-                lLevelData[zeile1 + i * 48 + 22] = TempArray[2];
-                lLevelData[zeile1 + i * 48 + 23] = TempArray[3];
+                lLevelData[objektStart + i * 48 + 20] = TempArray[0];
+                lLevelData[objektStart + i * 48 + 21] = TempArray[1];
+                lLevelData[objektStart + i * 48 + 22] = TempArray[2];
+                lLevelData[objektStart + i * 48 + 23] = TempArray[3];
                 //Ziel-Y
                 TempArray = SerializerHelperMethods.lowEndianToByteS(lLevelObjekt.TargetY, 4);
-                lLevelData[zeile1 + i * 48 + 24] = TempArray[0];
-                lLevelData[zeile1 + i * 48 + 25] = TempArray[1];
-                lLevelData[zeile1 + i * 48 + 26] = TempArray[2];
-                lLevelData[zeile1 + i * 48 + 27] = TempArray[3];
+                lLevelData[objektStart + i * 48 + 24] = TempArray[0];
+                lLevelData[objektStart + i * 48 + 25] = TempArray[1];
+                lLevelData[objektStart + i * 48 + 26] = TempArray[2];
+                lLevelData[objektStart + i * 48 + 27] = TempArray[3];
                 //Aktuell-X
                 TempArray = SerializerHelperMethods.lowEndianToByteS(lLevelObjekt.CurrentX, 4);
-                lLevelData[zeile1 + i * 48 + 28] = TempArray[0];
-                lLevelData[zeile1 + i * 48 + 29] = TempArray[1];
-                lLevelData[zeile1 + i * 48 + 30] = TempArray[2];
-                lLevelData[zeile1 + i * 48 + 31] = TempArray[3];
+                lLevelData[objektStart + i * 48 + 28] = TempArray[0];
+                lLevelData[objektStart + i * 48 + 29] = TempArray[1];
+                lLevelData[objektStart + i * 48 + 30] = TempArray[2];
+                lLevelData[objektStart + i * 48 + 31] = TempArray[3];
                 //Aktuell-Y
                 TempArray = SerializerHelperMethods.lowEndianToByteS(lLevelObjekt.CurrentY, 4);
-                lLevelData[zeile1 + i * 48 + 32] = TempArray[0];
-                lLevelData[zeile1 + i * 48 + 33] = TempArray[1];
-                lLevelData[zeile1 + i * 48 + 34] = TempArray[2];
-                lLevelData[zeile1 + i * 48 + 35] = TempArray[3];
+                lLevelData[objektStart + i * 48 + 32] = TempArray[0];
+                lLevelData[objektStart + i * 48 + 33] = TempArray[1];
+                lLevelData[objektStart + i * 48 + 34] = TempArray[2];
+                lLevelData[objektStart + i * 48 + 35] = TempArray[3];
                 //Wird es bewegt?
                 TempArray = SerializerHelperMethods.lowEndianToByte(lLevelObjekt.MoveState, 4);
-                lLevelData[zeile1 + i * 48 + 36] = TempArray[0];
-                lLevelData[zeile1 + i * 48 + 37] = TempArray[1];
-                lLevelData[zeile1 + i * 48 + 38] = TempArray[2];
-                lLevelData[zeile1 + i * 48 + 39] = TempArray[3];
+                lLevelData[objektStart + i * 48 + 36] = TempArray[0];
+                lLevelData[objektStart + i * 48 + 37] = TempArray[1];
+                lLevelData[objektStart + i * 48 + 38] = TempArray[2];
+                lLevelData[objektStart + i * 48 + 39] = TempArray[3];
                 //Spritenummer
                 TempArray = SerializerHelperMethods.lowEndianToByte(lLevelObjekt.SpriteNr, 4);
-                lLevelData[zeile1 + i * 48 + 44] = TempArray[0];
-                lLevelData[zeile1 + i * 48 + 45] = TempArray[1];
-                lLevelData[zeile1 + i * 48 + 46] = TempArray[2];
-                lLevelData[zeile1 + i * 48 + 47] = TempArray[3];
+                lLevelData[objektStart + i * 48 + 44] = TempArray[0];
+                lLevelData[objektStart + i * 48 + 45] = TempArray[1];
+                lLevelData[objektStart + i * 48 + 46] = TempArray[2];
+                lLevelData[objektStart + i * 48 + 47] = TempArray[3];
 
             }
 

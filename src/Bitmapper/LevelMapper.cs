@@ -287,7 +287,6 @@ namespace XEdit_Mapper.Bitmapper
                                 lObjPhase.Dispose();
 
                                 //Zielbild
-                                lObjFormat = lTilePicture.PixelFormat;
                                 lObjPhase = lTilePicture.Clone(lTileList[31], lObjFormat);
                                 theGraphics.DrawImage(lObjPhase, new Rectangle(new Point(x2, y2), (new Size(64, 64))));
                                 lObjPhase.Dispose();

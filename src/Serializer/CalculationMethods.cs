@@ -37,7 +37,7 @@ namespace XEdit_Mapper.Serializer
             string result = "";
             for (int idx = characters.Length - 1; idx >= 0; idx--)
             {
-                result += Convert.ToString(characters[idx]);
+                result += characters[idx];
             }
             Console.WriteLine("Name: "+result);
             return result;

@@ -260,7 +260,7 @@ namespace XEdit_Mapper.Serializer
                 lLevelObjekt.CurrentX = lLevelObjekt.StartX;
                 lLevelObjekt.CurrentY = lLevelObjekt.StartY;
 
-                lLevelObjekt.MoveState = Convert.ToUInt32(1);
+                lLevelObjekt.MoveState = 1;
 
                 loadedLevel.Levelobjekte[zähler] = lLevelObjekt;
                 zähler++;

@@ -37,7 +37,7 @@ namespace XEdit_Mapper.Serializer
                 case 2:
                     // BitConverter follows the machine's byte order; on little-endian Windows this
                     // matches the file, for example bytes {0x34, 0x12} give 0x1234.
-                    return Convert.ToUInt32(BitConverter.ToUInt16(pBytes, 0));
+                    return BitConverter.ToUInt16(pBytes, 0);
                 case 4:
                     // Lengths other than 2 and 4 fall through and read as 0.
                     return BitConverter.ToUInt32(pBytes, 0);
@@ -95,7 +95,7 @@ namespace XEdit_Mapper.Serializer
                 case 4:
                     // Any length other than 2 or 4 returns null, and callers that index the result
                     // would then throw.
-                    return BitConverter.GetBytes(Convert.ToUInt32(pValue));
+                    return BitConverter.GetBytes(pValue);
             }
 
             //ansonsten null zurueckgeben
@@ -110,7 +110,7 @@ namespace XEdit_Mapper.Serializer
             switch (pBytes.Length)
             {
                 case 2:
-                    return Convert.ToInt32(BitConverter.ToInt16(pBytes, 0));
+                    return BitConverter.ToInt16(pBytes, 0);
                 case 4:
                     return BitConverter.ToInt32(pBytes, 0);
             }
@@ -127,7 +127,7 @@ namespace XEdit_Mapper.Serializer
                     return BitConverter.GetBytes(Convert.ToInt16(pValue));
 
                 case 4:
-                    return BitConverter.GetBytes(Convert.ToInt32(pValue));
+                    return BitConverter.GetBytes(pValue);
             }
 
             return null;
